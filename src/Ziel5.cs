@@ -1,0 +1,17 @@
+using UnityEngine;
+
+/// <summary>
+/// Goal trigger for level 5; it needs a collider set as a trigger.
+/// </summary>
+public class Ziel5 : MonoBehaviour
+{
+	
+	void OnTriggerEnter (Collider other)
+	{
+        // Only objects tagged "Player" record progress.
+        if (other.gameObject.tag == "Player")
+        {
+			PlayerPrefs.SetInt("Welt1Level5reached", 1);
+        }
+	}
+}

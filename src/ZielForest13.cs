@@ -1,0 +1,15 @@
+using UnityEngine;
+
+public class ZielForest13 : MonoBehaviour
+{
+
+    void OnTriggerEnter(Collider other)
+    {
+        if (other.gameObject.tag == "Player")
+        {
+            // Only a Player-tagged collider counts; ForestUnlock reads this exact key when the
+            // menu next starts.
+            PlayerPrefs.SetInt("WeltForestLevel13reached", 1);
+        }
+    }
+}
