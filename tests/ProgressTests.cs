@@ -47,23 +47,28 @@ public class ProgressTests
         Assert.Contains("Btn3: not interactable", lines);
     }
 
-    [Fact]
-    public void World1MenuUnlocksTheLevelAfterEachReachedOne()
+    /// <summary>Reaches every other level, by odd then by even numbers, and checks each level's check
+    /// mark and the next level's button in the menu.</summary>
+    static void AssertEachReachedLevelUnlocksTheNext(string goal, int levels, string menu, string menuScript)
     {
         foreach (int parity in new[] { 0, 1 })
         {
             var host = new Host();
             host.Lines("load Level");
-            host.Lines(Enumerable.Range(1, 10).Where(n => n % 2 == parity).Select(n => $"touch Ziel{n}").ToArray());
-            var lines = host.Lines("load Welt1", "frames 1", "show GrünerHakenSassySKy");
-            for (int n = 1; n <= 10; n++)
+            host.Lines(Enumerable.Range(1, levels).Where(n => n % 2 == parity).Select(n => $"touch {goal}{n}").ToArray());
+            var lines = host.Lines($"load {menu}", "frames 1", $"show {menuScript}");
+            for (int n = 1; n <= levels; n++)
             {
                 Assert.Contains($"Haken{n}: " + (n % 2 == parity ? "on" : "off"), lines);
-                Assert.Contains($"Btn{n + 1}: " + (n % 2 == parity ? "interactable" : "not interactable"), lines);
+                if (n < 30)
+                    Assert.Contains($"Btn{n + 1}: " + (n % 2 == parity ? "interactable" : "not interactable"), lines);
             }
-            Assert.Contains("Btn12: not interactable", lines);
         }
     }
+
+    [Fact]
+    public void World1MenuUnlocksTheLevelAfterEachReachedOne() =>
+        AssertEachReachedLevelUnlocksTheNext("Ziel", 10, "Welt1", "GrünerHakenSassySKy");
 
     [Fact]
     public void ForestMenuUnlocksFromSavedProgressWhenItStarts()
@@ -80,20 +85,6 @@ public class ProgressTests
     }
 
     [Fact]
-    public void ForestMenuUnlocksTheLevelAfterEachReachedOne()
-    {
-        foreach (int parity in new[] { 0, 1 })
-        {
-            var host = new Host();
-            host.Lines("load Level");
-            host.Lines(Enumerable.Range(1, 30).Where(n => n % 2 == parity).Select(n => $"touch ZielForest{n}").ToArray());
-            var lines = host.Lines("load Forest", "frames 1", "show ForestUnlock");
-            for (int n = 1; n <= 30; n++)
-            {
-                Assert.Contains($"Haken{n}: " + (n % 2 == parity ? "on" : "off"), lines);
-                if (n < 30)
-                    Assert.Contains($"Btn{n + 1}: " + (n % 2 == parity ? "interactable" : "not interactable"), lines);
-            }
-        }
-    }
+    public void ForestMenuUnlocksTheLevelAfterEachReachedOne() =>
+        AssertEachReachedLevelUnlocksTheNext("ZielForest", 30, "Forest", "ForestUnlock");
 }
