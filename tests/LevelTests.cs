@@ -52,7 +52,7 @@ public class LevelTests
         Assert.Contains("CoinRotate at (0.00, 0.00, 0.00) turned (90.00, 0.00, 0.00)", lines);
 
         var paused = host.Lines(new[] { "click Pause.pause", "frames 60" }.Concat(parts.Select(part => $"show {part}")).ToArray());
-        Assert.Equal(lines.Where(line => !line.StartsWith("farEnd")).ToArray(), paused.Where(line => !line.StartsWith("farEnd")).ToArray());
+        Assert.Equal(lines, paused);
     }
 
     [Fact]
