@@ -116,10 +116,11 @@ public class Host
                 break;
             case "click":
                 var (name, methodName) = Split(args[0]);
-                var method = Script(name).GetType().GetMethod(methodName)
+                var script = Script(name);
+                var method = script.GetType().GetMethod(methodName)
                     ?? throw new ArgumentException($"{name} has no public method {methodName}");
                 object[] values = args.Skip(1).Select(arg => int.TryParse(arg, out var n) ? (object)n : arg).ToArray();
-                method.Invoke(Script(name), BindingFlags.DoNotWrapExceptions, null, values, null);
+                method.Invoke(script, BindingFlags.DoNotWrapExceptions, null, values, null);
                 break;
             case "touch":
                 var other = new GameObject("Other") { tag = args.Length > 1 ? args[1] : "Player" };
@@ -153,11 +154,12 @@ public class Host
     Transform Target(string scriptDotField)
     {
         var (name, fieldName) = Split(scriptDotField);
+        var script = Script(name);
         if (fieldName == null)
-            return Script(name).transform;
-        var field = WiredFields(Script(name)).FirstOrDefault(f => f.Name == fieldName)
+            return script.transform;
+        var field = WiredFields(script).FirstOrDefault(f => f.Name == fieldName)
             ?? throw new ArgumentException($"{name} has no wired field {fieldName}");
-        return field.GetValue(Script(name)) switch
+        return field.GetValue(script) switch
         {
             GameObject gameObject => gameObject.transform,
             Component component => component.transform,
