@@ -14,21 +14,22 @@ public class Host
 {
     static readonly Assembly Scripts = typeof(Pause).Assembly;
 
-    /// <summary>The build settings, in build-index order, with the scripts of each scene.</summary>
-    static readonly (string Scene, string[] Scripts)[] Scenes =
+    /// <summary>The build settings, in build-index order, with the scripts of each scene and the
+    /// wired objects that the scene saves switched off.</summary>
+    static readonly (string Scene, string[] Scripts, string[] Off)[] Scenes =
     {
-        ("Menu", new[] { "BtnKlickScript", "LevelLoader", "NichtDImmen" }),
-        ("Welt1", new[] { "GrünerHakenSassySKy", "BtnKlickScript", "LevelLoader" }),
-        ("Forest", new[] { "ForestUnlock", "BtnKlickScript", "LevelLoader" }),
+        ("Menu", new[] { "BtnKlickScript", "LevelLoader", "NichtDImmen" }, new[] { "LoadingScreen" }),
+        ("Welt1", new[] { "GrünerHakenSassySKy", "BtnKlickScript", "LevelLoader" }, new[] { "LoadingScreen" }),
+        ("Forest", new[] { "ForestUnlock", "BtnKlickScript", "LevelLoader" }, new[] { "LoadingScreen" }),
         ("Level", new[] { "Pause", "ShopSure", "No", "BtnKlickScript", "NichtDImmen", "Patroullieren",
             "Patroullieren1", "Platformrotate", "Platformrotate1", "Platformrotate2", "Platformrotate3",
             "CoinRotate", "Invisible" }.Concat(Scripts.GetTypes().Select(t => t.Name)
-            .Where(name => name.StartsWith("Ziel")).OrderBy(name => name)).ToArray()),
+            .Where(name => name.StartsWith("Ziel")).OrderBy(name => name)).ToArray(), new string[0]),
         ("Shop", new[] { "BalleKaufen1", "genugGEld", "Kaufsw1kontrolle", "sdgsg", "Balleschwarzweiß",
-            "BtnKlickScript" }),
+            "BtnKlickScript" }, Enumerable.Range(1, 36).Select(n => $"Image{n}").ToArray()),
         ("Settings", new[] { "Settings", "sensitivitybehold", "ResetPanel", "DeletePrefs", "Noreset",
-            "BtnKlickScript" }),
-        ("Quality", new[] { "Quality", "BtnKlickScript" }),
+            "BtnKlickScript" }, new[] { "Panel", "Panel1" }),
+        ("Quality", new[] { "Quality", "BtnKlickScript" }, new string[0]),
     };
 
     static readonly Type[] WiredTypes = { typeof(GameObject), typeof(Transform), typeof(Text), typeof(Button), typeof(Slider) };
@@ -36,6 +37,7 @@ public class Host
     readonly Dictionary<string, MonoBehaviour> scripts = new Dictionary<string, MonoBehaviour>();
     readonly Dictionary<string, GameObject> wired = new Dictionary<string, GameObject>();
     string scene;
+    string[] off;
 
     public static void Main()
     {
@@ -59,18 +61,24 @@ public class Host
         scene = sceneName;
         scripts.Clear();
         wired.Clear();
-        foreach (var name in Scenes.First(s => s.Scene == sceneName).Scripts)
+        string[] names;
+        (_, names, off) = Scenes.First(s => s.Scene == sceneName);
+        foreach (var name in names)
             scripts[name] = (MonoBehaviour)new GameObject(name).AddComponent(Scripts.GetType(name, true));
         foreach (var script in scripts.Values)
             foreach (var field in WiredFields(script))
                 field.SetValue(script, Wire(field.Name, field.FieldType));
     }
 
-    /// <summary>The active object of that name, one for each name in the scene.</summary>
+    /// <summary>The object of that name, one for each name in the scene, active unless the scene
+    /// saves it switched off.</summary>
     object Wire(string name, Type type)
     {
         if (!wired.TryGetValue(name, out var gameObject))
+        {
             wired[name] = gameObject = new GameObject(name);
+            gameObject.SetActive(!off.Contains(name));
+        }
         if (type == typeof(GameObject))
             return gameObject;
         return gameObject.GetComponent(type) ?? gameObject.AddComponent(type);
@@ -80,7 +88,7 @@ public class Host
         script.GetType().GetFields().Where(field => WiredTypes.Contains(field.FieldType));
 
     /// <summary>The script of that class in the current scene.</summary>
-    public MonoBehaviour Script(string name) =>
+    MonoBehaviour Script(string name) =>
         scripts.TryGetValue(name, out var script) ? script
             : throw new ArgumentException($"no script {name} in scene {scene}");
 
@@ -134,7 +142,7 @@ public class Host
                 Target(args[0]).position = new Vector3(position[0], position[1], position[2]);
                 break;
             case "show":
-                Show(Script(args[0]));
+                Show(args[0]);
                 break;
             case "pref":
                 Console.WriteLine(PlayerPrefs.GetInt(args[0]));
@@ -167,10 +175,14 @@ public class Host
         };
     }
 
-    void Show(MonoBehaviour script)
+    void Show(string scriptDotField)
     {
-        Console.WriteLine($"scene {scene}");
-        Console.WriteLine($"{script.gameObject.name} at {script.transform.position} turned {script.transform.eulerAngles}");
+        var target = Target(scriptDotField);
+        Console.WriteLine($"scene {scene}, time scale {Time.timeScale.ToString(CultureInfo.InvariantCulture)}, sleep timeout {Screen.sleepTimeout}");
+        Console.WriteLine($"{target.gameObject.name} at {target.position} turned {target.eulerAngles}");
+        if (scriptDotField.Contains('.'))
+            return;
+        var script = Script(scriptDotField);
         foreach (var field in WiredFields(script))
             Console.WriteLine($"{field.Name}: " + field.GetValue(script) switch
             {

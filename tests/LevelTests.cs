@@ -1,5 +1,4 @@
 using System.Linq;
-using UnityEngine;
 using Xunit;
 
 /// <summary>The level scene: pausing, its dialogs, the moving parts, and the engine messages.</summary>
@@ -10,12 +9,12 @@ public class LevelTests
     {
         var host = new Host();
         var lines = host.Lines("load Level", "frames 1", "click Pause.pause", "show Pause");
-        Assert.Equal(0, Time.timeScale);
+        Assert.StartsWith("scene Level, time scale 0,", lines[0]);
         Assert.Contains("PausePanel: on", lines);
 
-        lines = host.Lines("move Pause.Player 3 4 5", "click Pause.Restart", "show Pause");
-        Assert.Equal(1, Time.timeScale);
-        Assert.Equal("(0.00, 1.00, 0.00)", ((Pause)host.Script("Pause")).Player.transform.position.ToString());
+        lines = host.Lines("move Pause.Player 3 4 5", "click Pause.Restart", "show Pause", "show Pause.Player");
+        Assert.StartsWith("scene Level, time scale 1,", lines[0]);
+        Assert.Equal("Player at (0.00, 1.00, 0.00) turned (0.00, 0.00, 0.00)", lines[^1]);
         Assert.Contains("PausePanel: off", lines);
         Assert.Contains("FadeImage: on", lines);
         Assert.Contains("Trainingstext8: off", lines);
@@ -52,16 +51,15 @@ public class LevelTests
         Assert.Contains("CoinRotate at (0.00, 0.00, 0.00) turned (90.00, 0.00, 0.00)", lines);
 
         var paused = host.Lines(new[] { "click Pause.pause", "frames 60" }.Concat(parts.Select(part => $"show {part}")).ToArray());
-        Assert.Equal(lines, paused);
+        Assert.Equal(lines.Select(line => line.Replace("time scale 1", "time scale 0")), paused);
     }
 
     [Fact]
     public void TheScreenIsKeptAwake()
     {
-        var host = new Host();
-        Assert.NotEqual(SleepTimeout.NeverSleep, Screen.sleepTimeout);
-        host.Lines("frames 1");
-        Assert.Equal(SleepTimeout.NeverSleep, Screen.sleepTimeout);
+        var lines = new Host().Lines("show NichtDImmen", "frames 1", "show NichtDImmen");
+        Assert.Equal("scene Menu, time scale 1, sleep timeout -2", lines[0]);
+        Assert.Equal("scene Menu, time scale 1, sleep timeout -1", lines[2]);
     }
 
     [Fact]

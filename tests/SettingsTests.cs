@@ -42,16 +42,21 @@ public class SettingsTests
         var host = new Host();
         PlayerPrefs.SetInt("Welt1Level1reachedReady", 1);
         PlayerPrefs.SetInt("ScoreGold", 300);
-        var lines = host.Lines("load Settings", "click Noreset.Panelaus", "show ResetPanel");
+        var lines = host.Lines("load Settings", "show ResetPanel");
         Assert.Contains("Panel: off", lines);
         Assert.Contains("Panel1: off", lines);
 
-        lines = host.Lines("click ResetPanel.Panelein", "show ResetPanel", "pref ScoreGold");
+        lines = host.Lines("click ResetPanel.Panelein", "show ResetPanel");
         Assert.Contains("Panel: on", lines);
         Assert.Contains("Panel1: on", lines);
+
+        lines = host.Lines("click Noreset.Panelaus", "show Noreset", "pref ScoreGold");
+        Assert.Contains("Panel: off", lines);
+        Assert.Contains("Panel1: off", lines);
         Assert.Contains("300", lines);
 
-        lines = host.Lines("click DeletePrefs.delete", "show DeletePrefs", "pref ScoreGold", "pref Welt1Level1reachedReady");
+        lines = host.Lines("click ResetPanel.Panelein", "click DeletePrefs.delete", "show DeletePrefs", "pref ScoreGold",
+            "pref Welt1Level1reachedReady");
         Assert.Contains("Panel: off", lines);
         Assert.Contains("Panel1: off", lines);
         Assert.Equal(new[] { "0", "0" }, lines[^2..]);

@@ -18,12 +18,12 @@ public class ShopTests
     public void BuyingASkinTakesItsPriceSavesItAndShowsItsMarker()
     {
         var host = Shop(1200, 2500);
-        ((BalleKaufen1)host.Script("BalleKaufen1")).Image1.SetActive(false);
         var lines = host.Lines("click BalleKaufen1.SW1kaufen", "click BalleKaufen1.SW2kaufen", "click BalleKaufen1.SW25kaufen",
             "show BalleKaufen1", "pref SW1gekauft", "pref SW3gekauft");
         Assert.Contains("SilberMunzenScoreText: \"200\"", lines);
         Assert.Contains("GoldMunzenScoreText: \"1500\"", lines);
-        Assert.Contains("Image1: on", lines);
+        foreach (int n in new[] { 1, 2, 3, 25 })
+            Assert.Contains($"Image{n}: " + (n == 3 ? "off" : "on"), lines);
         Assert.Equal(new[] { "1", "0" }, lines.TakeLast(2));
         Assert.Equal(new[] { "200", "1500" }, host.Lines("pref ScoreSilber", "pref ScoreGold"));
     }
@@ -67,11 +67,7 @@ public class ShopTests
         for (int n = 1; n <= 36; n += 2)
             PlayerPrefs.SetInt($"SW{n}gekauft", 1);
         PlayerPrefs.SetInt("SW2gekauft", 2);
-        host.Lines("load Shop");
-        var control = (Kaufsw1kontrolle)host.Script("Kaufsw1kontrolle");
-        foreach (var field in typeof(Kaufsw1kontrolle).GetFields())
-            ((GameObject)field.GetValue(control)).SetActive(false);
-        var lines = host.Lines("frames 1", "show Kaufsw1kontrolle");
+        var lines = host.Lines("load Shop", "frames 1", "show Kaufsw1kontrolle");
         for (int n = 1; n <= 36; n++)
             Assert.Contains($"Image{n}: " + (n % 2 == 1 ? "on" : "off"), lines);
     }
