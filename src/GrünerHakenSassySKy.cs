@@ -91,6 +91,86 @@ public class GrünerHakenSassySKy : MonoBehaviour
 		{
 			PlayerPrefs.SetInt("Welt1Level10reachedReady", 1); 
 		}
+		if (PlayerPrefs.GetInt("Welt1Level11reached") == 1) 
+		{
+			PlayerPrefs.SetInt("Welt1Level11reachedReady", 1); 
+		}
+		if (PlayerPrefs.GetInt("Welt1Level12reached") == 1) 
+		{
+			PlayerPrefs.SetInt("Welt1Level12reachedReady", 1); 
+		}
+		if (PlayerPrefs.GetInt("Welt1Level13reached") == 1) 
+		{
+			PlayerPrefs.SetInt("Welt1Level13reachedReady", 1); 
+		}
+		if (PlayerPrefs.GetInt("Welt1Level14reached") == 1) 
+		{
+			PlayerPrefs.SetInt("Welt1Level14reachedReady", 1); 
+		}
+		if (PlayerPrefs.GetInt("Welt1Level15reached") == 1) 
+		{
+			PlayerPrefs.SetInt("Welt1Level15reachedReady", 1); 
+		}
+		if (PlayerPrefs.GetInt("Welt1Level16reached") == 1) 
+		{
+			PlayerPrefs.SetInt("Welt1Level16reachedReady", 1); 
+		}
+		if (PlayerPrefs.GetInt("Welt1Level17reached") == 1) 
+		{
+			PlayerPrefs.SetInt("Welt1Level17reachedReady", 1); 
+		}
+		if (PlayerPrefs.GetInt("Welt1Level18reached") == 1) 
+		{
+			PlayerPrefs.SetInt("Welt1Level18reachedReady", 1); 
+		}
+		if (PlayerPrefs.GetInt("Welt1Level19reached") == 1) 
+		{
+			PlayerPrefs.SetInt("Welt1Level19reachedReady", 1); 
+		}
+		if (PlayerPrefs.GetInt("Welt1Level20reached") == 1) 
+		{
+			PlayerPrefs.SetInt("Welt1Level20reachedReady", 1); 
+		}
+		if (PlayerPrefs.GetInt("Welt1Level21reached") == 1) 
+		{
+			PlayerPrefs.SetInt("Welt1Level21reachedReady", 1); 
+		}
+		if (PlayerPrefs.GetInt("Welt1Level22reached") == 1) 
+		{
+			PlayerPrefs.SetInt("Welt1Level22reachedReady", 1); 
+		}
+		if (PlayerPrefs.GetInt("Welt1Level23reached") == 1) 
+		{
+			PlayerPrefs.SetInt("Welt1Level23reachedReady", 1); 
+		}
+		if (PlayerPrefs.GetInt("Welt1Level24reached") == 1) 
+		{
+			PlayerPrefs.SetInt("Welt1Level24reachedReady", 1); 
+		}
+		if (PlayerPrefs.GetInt("Welt1Level25reached") == 1) 
+		{
+			PlayerPrefs.SetInt("Welt1Level25reachedReady", 1); 
+		}
+		if (PlayerPrefs.GetInt("Welt1Level26reached") == 1) 
+		{
+			PlayerPrefs.SetInt("Welt1Level26reachedReady", 1); 
+		}
+		if (PlayerPrefs.GetInt("Welt1Level27reached") == 1) 
+		{
+			PlayerPrefs.SetInt("Welt1Level27reachedReady", 1); 
+		}
+		if (PlayerPrefs.GetInt("Welt1Level28reached") == 1) 
+		{
+			PlayerPrefs.SetInt("Welt1Level28reachedReady", 1); 
+		}
+		if (PlayerPrefs.GetInt("Welt1Level29reached") == 1) 
+		{
+			PlayerPrefs.SetInt("Welt1Level29reachedReady", 1); 
+		}
+		if (PlayerPrefs.GetInt("Welt1Level30reached") == 1) 
+		{
+			PlayerPrefs.SetInt("Welt1Level30reachedReady", 1); 
+		}
 
 		// Level N's Ready flag unlocks button N+1 and shows checkmark N, e.g. Level3 ready enables
 		// Btn4 and Haken3.
@@ -99,8 +179,6 @@ public class GrünerHakenSassySKy : MonoBehaviour
 			Btn2.interactable = true; // geht das Button in das nächste Level interaktiv
 			Haken1.SetActive(true); // UND ein gruener Ziel-Haken wird aktiviert. 
 		}
-		// Only levels 1 to 10 are checked, so Btn12..Btn30 and Haken11..Haken30 stay locked and
-		// hidden.
 		if (PlayerPrefs.GetInt("Welt1Level2reachedReady") == 1) 
 		{
 			Btn3.interactable = true;
@@ -145,6 +223,105 @@ public class GrünerHakenSassySKy : MonoBehaviour
 		{
 			Btn11.interactable = true;
 			Haken10.SetActive(true);
+		}
+		if (PlayerPrefs.GetInt("Welt1Level11reachedReady") == 1) 
+		{
+			Btn12.interactable = true;
+			Haken11.SetActive(true);
+		}
+		if (PlayerPrefs.GetInt("Welt1Level12reachedReady") == 1) 
+		{
+			Btn13.interactable = true;
+			Haken12.SetActive(true);
+		}
+		if (PlayerPrefs.GetInt("Welt1Level13reachedReady") == 1) 
+		{
+			Btn14.interactable = true;
+			Haken13.SetActive(true);
+		}
+		if (PlayerPrefs.GetInt("Welt1Level14reachedReady") == 1) 
+		{
+			Btn15.interactable = true;
+			Haken14.SetActive(true);
+		}
+		if (PlayerPrefs.GetInt("Welt1Level15reachedReady") == 1) 
+		{
+			Btn16.interactable = true;
+			Haken15.SetActive(true);
+		}
+		if (PlayerPrefs.GetInt("Welt1Level16reachedReady") == 1) 
+		{
+			Btn17.interactable = true;
+			Haken16.SetActive(true);
+		}
+		if (PlayerPrefs.GetInt("Welt1Level17reachedReady") == 1) 
+		{
+			Btn18.interactable = true;
+			Haken17.SetActive(true);
+		}
+		if (PlayerPrefs.GetInt("Welt1Level18reachedReady") == 1) 
+		{
+			Btn19.interactable = true;
+			Haken18.SetActive(true);
+		}
+		if (PlayerPrefs.GetInt("Welt1Level19reachedReady") == 1) 
+		{
+			Btn20.interactable = true;
+			Haken19.SetActive(true);
+		}
+		if (PlayerPrefs.GetInt("Welt1Level20reachedReady") == 1) 
+		{
+			Btn21.interactable = true;
+			Haken20.SetActive(true);
+		}
+		if (PlayerPrefs.GetInt("Welt1Level21reachedReady") == 1) 
+		{
+			Btn22.interactable = true;
+			Haken21.SetActive(true);
+		}
+		if (PlayerPrefs.GetInt("Welt1Level22reachedReady") == 1) 
+		{
+			Btn23.interactable = true;
+			Haken22.SetActive(true);
+		}
+		if (PlayerPrefs.GetInt("Welt1Level23reachedReady") == 1) 
+		{
+			Btn24.interactable = true;
+			Haken23.SetActive(true);
+		}
+		if (PlayerPrefs.GetInt("Welt1Level24reachedReady") == 1) 
+		{
+			Btn25.interactable = true;
+			Haken24.SetActive(true);
+		}
+		if (PlayerPrefs.GetInt("Welt1Level25reachedReady") == 1) 
+		{
+			Btn26.interactable = true;
+			Haken25.SetActive(true);
+		}
+		if (PlayerPrefs.GetInt("Welt1Level26reachedReady") == 1) 
+		{
+			Btn27.interactable = true;
+			Haken26.SetActive(true);
+		}
+		if (PlayerPrefs.GetInt("Welt1Level27reachedReady") == 1) 
+		{
+			Btn28.interactable = true;
+			Haken27.SetActive(true);
+		}
+		if (PlayerPrefs.GetInt("Welt1Level28reachedReady") == 1) 
+		{
+			Btn29.interactable = true;
+			Haken28.SetActive(true);
+		}
+		if (PlayerPrefs.GetInt("Welt1Level29reachedReady") == 1) 
+		{
+			Btn30.interactable = true;
+			Haken29.SetActive(true);
+		}
+		if (PlayerPrefs.GetInt("Welt1Level30reachedReady") == 1) // Level 30 is the last: it has no next button to unlock.
+		{
+			Haken30.SetActive(true);
 		}
 	}
 

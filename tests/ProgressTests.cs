@@ -1,4 +1,6 @@
+using System;
 using System.Linq;
+using UnityEngine;
 using Xunit;
 
 /// <summary>Goal triggers and the two level menus that read the progress they save.</summary>
@@ -47,17 +49,18 @@ public class ProgressTests
         Assert.Contains("Btn3: not interactable", lines);
     }
 
-    /// <summary>Reaches every other level, by odd then by even numbers, and checks each level's check
-    /// mark and the next level's button in the menu.</summary>
-    static void AssertEachReachedLevelUnlocksTheNext(string goal, int levels, string menu, string menuScript)
+    /// <summary>Reaches every other level of 30, by odd then by even numbers, and checks each level's
+    /// check mark and the next level's button in the menu.</summary>
+    static void AssertEachReachedLevelUnlocksTheNext(Action<Host, int> reach, string menu, string menuScript)
     {
         foreach (int parity in new[] { 0, 1 })
         {
             var host = new Host();
             host.Lines("load Level");
-            host.Lines(Enumerable.Range(1, levels).Where(n => n % 2 == parity).Select(n => $"touch {goal}{n}").ToArray());
+            foreach (int n in Enumerable.Range(1, 30).Where(n => n % 2 == parity))
+                reach(host, n);
             var lines = host.Lines($"load {menu}", "frames 1", $"show {menuScript}");
-            for (int n = 1; n <= levels; n++)
+            for (int n = 1; n <= 30; n++)
             {
                 Assert.Contains($"Haken{n}: " + (n % 2 == parity ? "on" : "off"), lines);
                 if (n < 30)
@@ -66,9 +69,17 @@ public class ProgressTests
         }
     }
 
+    /// <summary>World 1 has goals for levels 1 to 10; a later level's progress is saved as its goal
+    /// would save it.</summary>
     [Fact]
     public void World1MenuUnlocksTheLevelAfterEachReachedOne() =>
-        AssertEachReachedLevelUnlocksTheNext("Ziel", 10, "Welt1", "GrünerHakenSassySKy");
+        AssertEachReachedLevelUnlocksTheNext((host, n) =>
+        {
+            if (n <= 10)
+                host.Lines($"touch Ziel{n}");
+            else
+                PlayerPrefs.SetInt($"Welt1Level{n}reached", 1);
+        }, "Welt1", "GrünerHakenSassySKy");
 
     [Fact]
     public void ForestMenuUnlocksFromSavedProgressWhenItStarts()
@@ -86,5 +97,5 @@ public class ProgressTests
 
     [Fact]
     public void ForestMenuUnlocksTheLevelAfterEachReachedOne() =>
-        AssertEachReachedLevelUnlocksTheNext("ZielForest", 30, "Forest", "ForestUnlock");
+        AssertEachReachedLevelUnlocksTheNext((host, n) => host.Lines($"touch ZielForest{n}"), "Forest", "ForestUnlock");
 }
